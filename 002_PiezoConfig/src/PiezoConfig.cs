@@ -736,6 +736,7 @@ namespace PiezoConfig
                 p.Temperature = Temperature;
                 p.Encoder = Encoder;
                 p.EncType = EncType;
+                p.EncoderRawValue = EncoderRawValue;
                 p.Overheat = Overheat;
             }
 
