@@ -34,6 +34,7 @@ namespace WelraTo
         public bool NoMouseOverEffect { get; set; } = false;
         public DRAROTOButton()
         {
+            InitializeComponent();
             this.Size = new System.Drawing.Size(100, 20);
         }
         private Color _OnCursorColor = Color.FromArgb(255, 242, 242);

@@ -27,6 +27,7 @@ namespace WelraTo
 
         public DRAROTOLinearProgressBar()
         {
+            InitializeComponent();
 
             this.Size = new Size(130, 130);
             this.Font = new Font("Segoe UI", 20);

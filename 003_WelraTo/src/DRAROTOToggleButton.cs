@@ -27,6 +27,7 @@ namespace WelraTo
         public event EventHandler ValueChanged;
         public DRAROTOToggleButton()
         {
+            InitializeComponent();
             this.Size = new Size(100, 20);
         }
         public Color OnCursorColor { get { return _OnCursorColor; } set { _OnCursorColor = value; this.Invalidate(); } }
