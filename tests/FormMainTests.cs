@@ -61,7 +61,6 @@ namespace PiezoConfig.Tests
         [Fact]
         public void ConnectShowsTheSerialNumberAndTheVersions()
         {
-            new PiezoComm().Init();
             using (FormMain form = Shown())
             {
                 Assert.Equal(GlobalConst.MessageConnectUSB, Text(form, "label_Message"));

@@ -34,7 +34,7 @@ namespace PiezoConfig.Tests
             Assert.Equal(new[] { true, false, true, true, true },
                          new[] { p.USBSPIEnable, p.EncoderEnable, p.EncoderSelect, p.ContinuousMode, p.StopAtAlarm });
 
-            // The other flags and no alarm bit over the threshold.
+            // The opposite flags, and TempThreshold without the alarm bit.
             comm.SetParameter(41, 47, 33, 48.5m, 41, 47, 33, 48.5m, 1000, 4000, 60000, 2.5m, 4, 2, 0, 5, 65535, 65311, 65311,
                 false, true, false, 0, false, true, true, 0, 0, 60, false);
             comm.GetParameter(out p);
