@@ -148,6 +148,15 @@ namespace PiezoConfig.Tests
             Assert.Equal(new[] { 44.4m, 47.5m, 48.5m, 35m, 2.5m }, new[] { p.CWMaxFreq, p.CWMiddleFreq, p.CWPWMFreq, p.CCWPWMFreq, p.PulseWidth });
             Assert.Equal(new[] { 33, 90, 1000, 60000, 100, 65311, 1, 3, 12, 60 }, new[] { p.CWPhaseRatio, p.CCWPhaseRatio, p.ADMin, p.ADMax, p.P, p.K1, p.K2, p.PWMRange, p.ADBIAS, p.TempThreshold });
             Assert.Equal(new[] { true, true, true, false }, new[] { p.EncoderEnable, p.ContinuousMode, p.StopAtAlarm, p.USBSPIEnable });
+
+            // A driver at minus two degrees reports 0xFFFE in bytes 56-57 of its parameter block.
+            byte[] block = new byte[64];
+            block[0] = 1;
+            block[56] = 0xFE;
+            block[57] = 0xFF;
+            TestHelpers.Call(comm, "CommandPiezoComm", block, null);
+            comm.GetParameter(out p);
+            Assert.Equal(-2, p.Temperature);
         }
 
         [Fact]

@@ -596,7 +596,7 @@ namespace PiezoConfig
             {
                 isMinus = true;
                 lower = (Byte)(lower ^ 0xff);
-                upper = (Byte)(0xff);
+                upper = (Byte)(upper ^ 0xff);
             }
 
             Byte[] recvData = new Byte[4];
