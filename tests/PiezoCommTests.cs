@@ -79,13 +79,13 @@ namespace PiezoConfig.Tests
         public void ControlData2ndKeepsANegativePhaseValue()
         {
             PiezoComm comm = Connected();
-            // PhaseMode and Phaseshift come back as AutoPhaseMode and PhaseShift, in the opposite sense.
+            // PhaseMode comes back as AutoPhaseMode, in the opposite sense.
             Assert.Equal(PiezoCommRet.OK, comm.SetControlData_2nd(true, false, false, true, 1500, 3, -1234));
 
             bool high, encoderMode, autoPhase, phaseShift;
             int maxRev, encoderType, phaseValue;
             Assert.Equal(PiezoCommRet.OK, comm.GetControlData_2nd(out high, out encoderMode, out autoPhase, out phaseShift, out maxRev, out encoderType, out phaseValue));
-            Assert.Equal(new[] { true, false, true, false }, new[] { high, encoderMode, autoPhase, phaseShift });
+            Assert.Equal(new[] { true, false, true, true }, new[] { high, encoderMode, autoPhase, phaseShift });
             Assert.Equal(new[] { 1500, 3, -1234 }, new[] { maxRev, encoderType, phaseValue });
         }
 

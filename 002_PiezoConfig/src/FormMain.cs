@@ -374,12 +374,12 @@ namespace PiezoConfig
 
         private void WriteControlData_2nd()
         {
-            // SetControlData_2nd takes the phase mode and the phase shift in the opposite sense to
-            // the AutoPhaseMode and PhaseShift that GetControlData_2nd returns.
+            // SetControlData_2nd takes the phase mode in the opposite sense to the AutoPhaseMode
+            // that GetControlData_2nd returns.
             CommandOK("SetControlData_2nd", Comm.SetControlData_2nd(checkBox_HighMode.Checked,
                                                                     checkBox_EncoderMode.Checked,
                                                                     !checkBox_AutoPhaseMode.Checked,
-                                                                    !checkBox_PhaseShift.Checked,
+                                                                    checkBox_PhaseShift.Checked,
                                                                     (int)numericUpDown_MaxRev.Value,
                                                                     (int)numericUpDown_EncoderType.Value,
                                                                     (int)numericUpDown_PhaseValue.Value));

@@ -200,14 +200,21 @@ namespace PiezoConfig
                 sendData[i] = 0;
             }
             sendData[0] = GlobalConst.COM_SetSerialParameter;
-            stringToBCD(Serial1, out sendData[2]);
-            stringToBCD(Serial2_1, out sendData[5]);
-            stringToBCD(Serial2_2, out sendData[4]);
-            stringToBCD(Serial3_1, out sendData[7]);
-            stringToBCD(Serial3_2, out sendData[6]);
-            stringToBCD(Serial3_3, out sendData[9]);
-            stringToBCD(Serial3_4, out sendData[8]);
-            stringToBCD(Serial3_5, out sendData[11]);
+            try
+            {
+                stringToBCD(Serial1, out sendData[2]);
+                stringToBCD(Serial2_1, out sendData[5]);
+                stringToBCD(Serial2_2, out sendData[4]);
+                stringToBCD(Serial3_1, out sendData[7]);
+                stringToBCD(Serial3_2, out sendData[6]);
+                stringToBCD(Serial3_3, out sendData[9]);
+                stringToBCD(Serial3_4, out sendData[8]);
+                stringToBCD(Serial3_5, out sendData[11]);
+            }
+            catch
+            {
+                return PiezoComm.PiezoCommRet.OtherError;
+            }
             recvData = new byte[64];
             PiezoComm.PiezoCommRet ret = PiezoCommRet.OtherError;
             try
@@ -913,10 +920,10 @@ namespace PiezoConfig
             }
             if(((recvData[2]>>3)&0x01)==0x01)
             {
-                PhaseShift = false;
+                PhaseShift = true;
             }else
             {
-                PhaseShift = true;
+                PhaseShift = false;
             }
             
             BinaryToInteger(out Max_Rev, recvData[5], recvData[4]);
@@ -943,6 +950,10 @@ namespace PiezoConfig
             catch
             {
                 ret = PiezoComm.PiezoCommRet.OtherError;
+            }
+            if (ret != PiezoComm.PiezoCommRet.OK)
+            {
+                return ret;
             }
 
             for (int i = 0; i < 64; i++)
@@ -1084,7 +1095,7 @@ namespace PiezoConfig
             {
                 negative = true;
                 lower = (byte)(lower ^ 0xFF);
-                upper = (byte)(0xFF);
+                upper = (byte)(upper ^ 0xFF);
             }
             byte[] buff = new byte[4];
             buff[0] = upper;
