@@ -65,7 +65,7 @@ namespace PiezoConfig.Tests
         }
 
         [Fact]
-        public void ValueIsCappedAtMaximumButStepsGoPastIt()
+        public void ValueAndStepsAreCappedAtMaximum()
         {
             foreach (Control bar in new Control[] { new DRAROTOLinearProgressBar(), new DRAROTOLinearProgressBarPlusMinus() })
             {
@@ -78,9 +78,9 @@ namespace PiezoConfig.Tests
                 b.Value = 80;
                 Assert.Equal(50L, (long)b.Value);
                 b.Increment(7);
-                Assert.Equal(57L, (long)b.Value);
+                Assert.Equal(50L, (long)b.Value);
                 b.Decrement(60);
-                Assert.Equal(-3L, (long)b.Value);
+                Assert.Equal(-10L, (long)b.Value);
                 Assert.Equal(2, changed);
                 bar.Dispose();
             }
@@ -123,6 +123,8 @@ namespace PiezoConfig.Tests
 
                 button.Enabled = false;
                 Assert.Equal(button.DisableColor.ToArgb(), fill());
+                // The control itself is disabled, so the framework raises no Click for it.
+                Assert.False(((Control)button).Enabled);
             }
         }
     }

@@ -21,7 +21,23 @@ namespace WelraTo
         /// null draws no picture.
         /// </summary>
         public Bitmap Picture { get; set; } = null;
-        public bool Enabled { get; set; } = true;
+        public new bool Enabled
+        {
+            get
+            {
+                return base.Enabled;
+            }
+            set
+            {
+                base.Enabled = value;
+                // A disabled control may get no MouseLeave, so the hover look is dropped here.
+                if (value == false)
+                {
+                    isMouseHover = false;
+                }
+                Invalidate();
+            }
+        }
         /// <summary>
         /// Each corner arc is drawn in a square whose side is twice this value, so values above
         /// half the shape's height make the corner boxes overlap.
@@ -257,6 +273,7 @@ namespace WelraTo
                     // Centred from the measured text size, with 1 pixel added to shift it down
                     // slightly; a 40-pixel-wide caption on width 100 starts at x 50 - 20 = 30.
                     g.DrawString(_Text, _TextFont, TextBrush, Convert.ToInt32(Width / 2 - measuredText.Width / 2), Convert.ToInt32(Height / 2 -measuredText.Height / 2 + 1));
+                    TextBrush.Dispose();
 
                     // Copying the finished bitmap in a single DrawImage means the screen never
                     // shows a half-drawn button.

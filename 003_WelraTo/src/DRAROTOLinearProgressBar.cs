@@ -122,9 +122,8 @@ namespace WelraTo
 
         public void Increment(int Val)
         {
-            // Writes the backing field directly, so the Maximum cap in the Value setter is not
-            // applied to steps.
-            _Value = _Value + Val;
+            // Goes through the Value setter, so steps are capped at Maximum too.
+            Value = _Value + Val;
             this.Invalidate();
             if (ValueChanged != null)
             {
@@ -169,6 +168,7 @@ namespace WelraTo
                     // truncated: Value 33 of Maximum 200 gives 3300 / 200 = 16, shown as 16%.
                     SizeF measuredText = g.MeasureString(Convert.ToString(Convert.ToInt32(100 * _Value / _Maximum)) + PostFix, this.Font);
                     g.DrawString(Convert.ToString(Convert.ToInt32(100 * _Value / _Maximum)) + PostFix, this.Font, TextBrush, Convert.ToInt32(this.Width / 2 - measuredText.Width / 2), Convert.ToInt32(this.Height / 2 - measuredText.Height / 2));
+                    TextBrush.Dispose();
                     e.Graphics.DrawImage(bmp, 0, 0);
                     g.Dispose();
                     bmp.Dispose();

@@ -117,8 +117,8 @@ namespace WelraTo
 
         public void Increment(int Val)
         {
-            // Bypasses the Value setter, so steps are not capped by Maximum.
-            _Value = _Value + Val;
+            // Goes through the Value setter, so steps are capped at Maximum too.
+            Value = _Value + Val;
             this.Invalidate();
             if (ValueChanged != null)
             {
@@ -179,6 +179,7 @@ namespace WelraTo
                     // Maximum 100 is shown as -50%.
                     SizeF measuredText = g.MeasureString(Convert.ToString(Convert.ToInt32(100 * _Value / _Maximum)) + PostFix, this.Font);
                     g.DrawString(Convert.ToString(Convert.ToInt32(100 * _Value / _Maximum)) + PostFix, this.Font, TextBrush, Convert.ToInt32(this.Width / 2 - measuredText.Width / 2), Convert.ToInt32(this.Height / 2 - measuredText.Height / 2));
+                    TextBrush.Dispose();
                     e.Graphics.DrawImage(bmp, 0, 0);
                     g.Dispose();
                     bmp.Dispose();

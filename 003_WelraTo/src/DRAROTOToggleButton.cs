@@ -15,7 +15,7 @@ namespace WelraTo
         public Bitmap Picture { get; set; } = null;
         private Font _TextFont = new Font("Meiryo", 10, FontStyle.Bold);
         public bool _IsChecked { get; set; } = false;
-        public bool Enabled { get; set; } = true;
+        public new bool Enabled { get { return base.Enabled; } set { base.Enabled = value; if (!value) isMouseHover = false; this.Invalidate(); } }
         public int radius { get; set; } = 4;
         private bool isMouseHover = false;
         public bool NoMouseOverEffect { get; set; } = false;
@@ -76,7 +76,7 @@ namespace WelraTo
             using (Graphics g = Graphics.FromImage(pic))
             {
                 g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
-                g.Clear(Color.Transparent);
+                g.Clear(this.BackColor);
                 Color temp = Color.White;
                 if (Enabled)
                 {
@@ -108,11 +108,13 @@ namespace WelraTo
                 {
                     g.DrawImage(Picture, new System.Drawing.Rectangle((pic.Width / 2) - (Picture.Width / 2), (pic.Height / 2) - Picture.Height / 2, Picture.Width, Picture.Height));
                 }
-                Brush bt = new SolidBrush(_TextColor_OFF);
-                if (_IsChecked) bt = new SolidBrush(_TextColor);
-                if (!Enabled) bt = new SolidBrush(_TextColor_Disable);
+                Color tc = _TextColor_OFF;
+                if (_IsChecked) tc = _TextColor;
+                if (!Enabled) tc = _TextColor_Disable;
+                Brush bt = new SolidBrush(tc);
                 SizeF sz = g.MeasureString(_Text, _TextFont);
                 g.DrawString(_Text, _TextFont, bt, Convert.ToInt32((this.Width / 2) - (sz.Width / 2)), Convert.ToInt32((this.Height / 2) - (sz.Height / 2) + 1));
+                bt.Dispose();
                 e.Graphics.DrawImage(pic, 0, 0);
                 g.Dispose();
                 pic.Dispose();
