@@ -1,13 +1,13 @@
-extern alias Lib001;
+extern alias PiezoCommLib;
 
 using System;
 using Xunit;
-using Lib = Lib001::PiezoConfig;
+using Lib = PiezoCommLib::PiezoConfig;
 using static PiezoConfig.PiezoComm;
 
 namespace PiezoConfig.Tests
 {
-    /// <summary>002's PiezoComm, as the program uses it, on the emulated driver.</summary>
+    /// <summary>The program's PiezoComm, as it uses it, on the emulated driver.</summary>
     public class PiezoCommTests
     {
         private static PiezoComm Connected()
@@ -121,7 +121,7 @@ namespace PiezoConfig.Tests
         }
     }
 
-    /// <summary>001's PiezoComm, the library on its own.</summary>
+    /// <summary>The PiezoComm library's PiezoComm, on its own.</summary>
     public class PiezoCommLibraryTests
     {
         private static Lib.PiezoParameter Parameter(decimal cwMaxFreq)

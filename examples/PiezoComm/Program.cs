@@ -1,5 +1,5 @@
 /*
- * Example of the driver communication library (001_PiezoConfig): connects, writes a parameter
+ * Example of the driver communication library (PiezoComm): connects, writes a parameter
  * block, reads it back, reads the live status and saves the block to EEPROM, printing each result.
  *   PiezoCommExample.exe CWMaxFreq PulseWidth      e.g. 45.5 2.5
  */

@@ -1,5 +1,5 @@
 /*
- * Example of the WelraTo controls (003_WelraTo): a click on the button steps both bars up, or
+ * Example of the WelraTo controls: a click on the button steps both bars up, or
  * down while the toggle button is checked; the title shows the toggle's state.
  */
 using System;

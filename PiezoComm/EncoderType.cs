@@ -1,7 +1,7 @@
 namespace PiezoConfig
 {
     /// <summary>
-    /// Encoder fitted to the driver, as GetControlData reports it. 002_PiezoConfig compiles this file too.
+    /// Encoder fitted to the driver, as GetControlData reports it. The program PiezoConfig compiles this file too.
     /// </summary>
     public enum EncoderType
     {
