@@ -128,9 +128,9 @@ namespace PiezoConfig
         /// <summary>
         /// 60 lies inside the 35 to 100 range.
         /// </summary>
-        public static decimal MaximumTemperature_MIN = (decimal)35;
-        public static decimal MaximumTemperature_MAX = (decimal)100;
-        public static decimal MaximumTemperature_DEFAULT = (decimal)60;
+        public static decimal MaximumTemperature_MIN = 35;
+        public static decimal MaximumTemperature_MAX = 100;
+        public static decimal MaximumTemperature_DEFAULT = 60;
         #endregion
 
 

@@ -24,7 +24,7 @@ namespace PiezoConfig
 
             for (int i = 0; i < IDev.Length; i++)
             {
-                if ((IDev[i].VID == 0x04d8) && (IDev[i].PID == 0xEDC3))
+                if ((IDev[i].VID == GlobalConst.VID) && (IDev[i].PID == GlobalConst.PID))
                 {
                     String Path = IDev[i].devicePath;
                     TargetDevice = new HIDInterface.HIDDevice(Path, false);
@@ -799,7 +799,7 @@ namespace PiezoConfig
             {
                 encoderEnable = true;
             }
-            Velocity = (int)System.BitConverter.ToUInt32(new byte[] { (byte)(recvData[6]), (byte)(0x00), (byte)(0x00), (byte)(0x00) }, 0);
+            Velocity = (int)System.BitConverter.ToUInt32(new byte[] { recvData[6], 0x00, 0x00, 0x00 }, 0);
             BinaryToInteger(out AD0, recvData[9], recvData[8]);
             BinaryToInteger(out AD1, recvData[11], recvData[10]);
             if (((recvData[13]>>7) & 0x01)==0x01)
@@ -1037,8 +1037,7 @@ namespace PiezoConfig
         }
         private void BCDToDecimal(out decimal data, byte lower, byte upper)
         {
-            int int_lower = (int)lower;
-            data = (decimal)upper + ((decimal)int_lower/10);
+            data = upper + ((decimal)lower/10);
             return;
         }
         private void BinaryToInteger(out int data, byte lower, byte upper)
