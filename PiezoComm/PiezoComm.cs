@@ -14,8 +14,8 @@ namespace PiezoConfig
             , OtherError=-99
         }
 
-        private const int VID = 1240;
-        private const int PID = 60867;
+        private const int VID = 0x04D8;
+        private const int PID = 0xEDC3;
 
         private HIDDevice TargetDevice;
 
@@ -67,7 +67,7 @@ namespace PiezoConfig
             {
                 buf[i] = 0;
             }
-            buf[0] = (Byte)3;
+            buf[0] = 3;
 
             Byte[] recvBuf = new Byte[64];
 
@@ -176,7 +176,7 @@ namespace PiezoConfig
             {
                 buf[i] = 0;
             }
-            buf[0] = (Byte)1;
+            buf[0] = 1;
             DecimalToBCD(CWMaxFreq, out buf[2], out buf[3]);
             DecimalToBCD(CWMiddleFreq, out buf[4], out buf[5]);
             IntegerToBinary(CWPhaseRatio, out buf[6], out buf[7]);
@@ -240,7 +240,7 @@ namespace PiezoConfig
             return ret;
         }
 
-        public PiezoCommRet GetParameter(out PiezoConfig.PiezoParameter p)
+        public PiezoCommRet GetParameter(out PiezoParameter p)
         {
             p = new PiezoParameter();
 
@@ -356,7 +356,7 @@ namespace PiezoConfig
             {
                 buf[i] = 0;
             }
-            buf[0] = (Byte)2;
+            buf[0] = 2;
 
             Byte[] recvBuf = new Byte[64];
 
@@ -493,7 +493,7 @@ namespace PiezoConfig
             {
                 buf[i] = 0;
             }
-            buf[0] = (Byte)0x10;
+            buf[0] = 0x10;
 
             Byte[] recvBuf = new Byte[64];
 
@@ -574,8 +574,7 @@ namespace PiezoConfig
 
         private void BCDToDecimal(out Decimal data, Byte lower, Byte upper)
         {
-            Int32 target = lower;
-            data = (Decimal)upper + (Decimal)target / 10;
+            data = upper + (Decimal)lower / 10;
         }
 
         private void BinaryToInteger(out Int32 data, Byte lower, Byte upper)
