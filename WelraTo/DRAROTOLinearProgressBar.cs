@@ -160,7 +160,7 @@ namespace WelraTo
                     // The fill width is the inner width scaled by Value/Maximum and truncated: at
                     // width 130, Value 57 and Maximum 100, (130 - 6) * 0.57 = 70.68 gives 70
                     // pixels.
-                    Rectangle rect_progress = new Rectangle(3, 3, (int)(((double)(this.Width - 6) * ((double)Value / this.Maximum))), this.Height - 6);
+                    Rectangle rect_progress = new Rectangle(3, 3, (int)((this.Width - 6) * ((double)Value / this.Maximum)), this.Height - 6);
                     g.FillRectangle(lgb, rect_progress);
                     lgb.Dispose();
                     Brush TextBrush = new SolidBrush(this.ForeColor);

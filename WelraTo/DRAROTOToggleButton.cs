@@ -77,15 +77,15 @@ namespace WelraTo
             {
                 g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
                 g.Clear(this.BackColor);
-                Color temp = Color.White;
+                Color color = Color.White;
                 if (Enabled)
                 {
-                    if (IsChecked) temp = ONColor;
-                    else temp = OFFColor;
+                    if (IsChecked) color = ONColor;
+                    else color = OFFColor;
                 }
                 else
                 {
-                    temp = DisableColor;
+                    color = DisableColor;
                 }
                 System.Drawing.Drawing2D.GraphicsPath gp = new System.Drawing.Drawing2D.GraphicsPath();
                 Rectangle tR = new Rectangle(2, 2, Width - 6, Height - 6);
@@ -100,7 +100,7 @@ namespace WelraTo
                 gp.AddArc(tR.Left, tR.Bottom - (radius * 2), radius * 2, radius * 2, 90, 90);
                 gp.AddLine(tR.Left, tR.Bottom - radius, tR.Left, tR.Top + radius);
                 gp.CloseFigure();
-                Brush b = new SolidBrush(temp);
+                Brush b = new SolidBrush(color);
                 g.FillPath(b, gp);
                 b.Dispose();
                 gp.Dispose();
